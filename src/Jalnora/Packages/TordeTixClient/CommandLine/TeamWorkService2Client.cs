@@ -1,4 +1,3 @@
-using EldeRen.Server.Client;
 using System;
 using System.Collections.Generic;
 using System.IO;
