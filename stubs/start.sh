@@ -5,8 +5,10 @@
 # run trusts it for Mono.
 set -e
 cd "$(dirname "$0")"
+# Each certificate gets a subject of its own: cert-sync files certificates by subject, and one
+# that replaced an earlier certificate of the same subject would end up removed with it.
 if [ ! -f localhost.crt ]; then
-  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=localhost \
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=localhost/O=stand-in $(openssl rand -hex 8)" \
     -addext subjectAltName=DNS:localhost -keyout localhost.key -out localhost.crt 2>/dev/null
 fi
 cert-sync --user localhost.crt >/dev/null
