@@ -96,6 +96,7 @@ namespace TordeTixClient.Tests
         [InlineData(ReturnCode.GenericError, "Knowledge base \"Nope\" does not exist", "/kb:Nope", Password)]
         [InlineData(ReturnCode.GenericError, "Version \"nope\" not found", "/kb:Sales", "/version:nope")]
         [InlineData(ReturnCode.ServerNotFound, "not found", "/kb:Sales", "/server:http://teamwork.invalid/server")]
+        [InlineData(ReturnCode.ServerNotFound, "https://localhost:8443/server not found", "/kb:Sales", "/server:http://localhost:8443/server")]
         public void FailuresGiveTheirReturnCodeAndMessage(int expected, string message, params string[] switches)
         {
             string output, error;

@@ -12,7 +12,7 @@ namespace TordeTixClient.Tests
         {
             public int Calls;
             public void BytesRead(object sender, EventArgs args) { Calls++; }
-            public int BytesReadCount { get; set; }
+            public long BytesReadCount { get; set; }
             public long StreamSize { get; set; }
             public int BufferSize { get; set; }
         }

@@ -8,7 +8,7 @@ namespace Jalnora.Common.Helpers.Streams
 	public interface ICopyProgressObserver
     {
         void BytesRead(object sender, EventArgs args);
-        Int32  BytesReadCount { get; set; }
+        Int64  BytesReadCount { get; set; }
         Int64 StreamSize { get; set; }        
         Int32 BufferSize { get; set; }
     }

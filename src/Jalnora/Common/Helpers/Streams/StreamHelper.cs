@@ -44,8 +44,7 @@ namespace Jalnora.Common.Helpers.Streams
                     if (observer != null)
                     {
                         observer.BufferSize = 4096;
-                        // The count is cumulative across buffers and held in an Int32, so it
-                        // overflows past about 2 GB.
+                        // The count is cumulative across buffers and held in an Int64.
                         observer.BytesReadCount += bytesRead;
                         observer.BytesRead(null, new EventArgs());
                     }

@@ -35,6 +35,7 @@ namespace Jalnora.Packages.TordeTixClient.CommandLine
             }
             catch (System.Net.WebException ex)
             {
+                response = ex.Response;
                 if (ex.Status == System.Net.WebExceptionStatus.ProtocolError && ex.Response != null && ((System.Net.HttpWebResponse)ex.Response).StatusCode == System.Net.HttpStatusCode.NotFound)
                 {
                     proxyData.isSecure = false;

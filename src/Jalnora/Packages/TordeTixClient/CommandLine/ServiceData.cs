@@ -42,7 +42,7 @@ namespace Jalnora.Packages.TordeTixClient.CommandLine
                 if (url.IsAbsoluteUri)
                 {
                     urlName = String.Format(CultureInfo.InvariantCulture,
-                        "{0}{1}{2}", SERVER_VAR_HTTPS, url.Host, url.AbsolutePath);
+                        "{0}{1}{2}", SERVER_VAR_HTTPS, url.Authority, url.AbsolutePath);
                 }
                 else
                 {
