@@ -121,7 +121,7 @@ namespace Jalnora.Packages.TordeTixClient.CommandLine
                 {
                     // page is incremented before the request is built, so the first request asks
                     // for page 1 and each later request for the next page.
-                    int page_revisiones = page++;
+                    page++;
                     int nRevisions = 0;
 
                     // Prepare them all
@@ -142,7 +142,7 @@ namespace Jalnora.Packages.TordeTixClient.CommandLine
                         // Generate output
                         foreach (var item in GetRevisionsFromStream(outputStream))
                         {
-                            page_revisiones = nRevisions++;
+                            nRevisions++;
                             yield return item; 
                         }
                     }
