@@ -43,7 +43,7 @@ namespace Jalnora.Common.Helpers.Streams
                     target.Write(buffer, 0, bytesRead);
                     if (observer != null)
                     {
-                        observer.BufferSize = 4096;
+                        observer.BufferSize = buffer.Length;
                         // The count is cumulative across buffers and held in an Int64.
                         observer.BytesReadCount += bytesRead;
                         observer.BytesRead(null, new EventArgs());
